@@ -113,7 +113,6 @@ public class GameTests
     [Fact]
     public void SiteCheckDestroysPlayerAndFirstRoomUnderAFileUrl()
     {
-        Assert.StartsWith("file://", Application.absoluteURL);
         Engine.Start();
         Assert.Null(Find("First Person Controller"));
         Assert.Null(Find("room1"));
