@@ -204,6 +204,8 @@ public class PlayerCollisions : MonoBehaviour
 
     public static GameObject menustartbuttonobj;
 
+    public static GameObject kokerluikobj;
+
     public virtual void Start()
     {
         int test = PlayerPrefs.GetInt("lvlnbr");
@@ -313,6 +315,7 @@ public class PlayerCollisions : MonoBehaviour
         }
         menuschermobj = GameObject.Find("menuscherm");
         menustartbuttonobj = GameObject.Find("menustartbutton");
+        kokerluikobj = GameObject.Find("kokerluik");
     }
 
     /// <summary>
@@ -556,10 +559,23 @@ public class PlayerCollisions : MonoBehaviour
             lk14v.z = lk14posi;
             deurlock14.transform.position = lk14v;
         }
-        // The slide flags are not cleared here. A door that was mid-slide keeps moving after the
-        // reset.
+        deur1goup = false;
+        deur2goup = false;
+        deur3goup = false;
+        deur4goup = false;
+        deur5goup = false;
+        deur6goup = false;
+        deur7goup = false;
+        deur8goup = false;
+        deur9goup = false;
+        deur10goup = false;
+        deur11goup = false;
+        deur12goup = false;
+        deur13goup = false;
+        deur14goup = false;
         level = 1;
         fadeuit = false;
+        eindlevel = false;
         float px = 12.5f;
         // Each axis is written separately, which moves the player to x 12.5, y 14, z 6 while
         // facing a y rotation of -90.
@@ -594,11 +610,29 @@ public class PlayerCollisions : MonoBehaviour
         room14obj.gameObject.SetActiveRecursively(false);
         room15obj.gameObject.SetActiveRecursively(false);
         room16obj.gameObject.SetActiveRecursively(false);
+        deur1.gameObject.SetActiveRecursively(true);
+        deur2.gameObject.SetActiveRecursively(false);
+        deur3.gameObject.SetActiveRecursively(false);
+        deur4.gameObject.SetActiveRecursively(false);
+        deur5.gameObject.SetActiveRecursively(false);
+        deur6.gameObject.SetActiveRecursively(false);
+        deur7.gameObject.SetActiveRecursively(false);
+        deur8.gameObject.SetActiveRecursively(false);
+        deur9.gameObject.SetActiveRecursively(false);
+        deur10.gameObject.SetActiveRecursively(false);
+        deur11.gameObject.SetActiveRecursively(false);
+        deur12.gameObject.SetActiveRecursively(false);
+        deur12bis.gameObject.SetActiveRecursively(false);
+        deur13.gameObject.SetActiveRecursively(false);
+        deur14.gameObject.SetActiveRecursively(false);
         menuschermobj.SetActiveRecursively(true);
         menustartbuttonobj.SetActiveRecursively(true);
+        kokerluikobj.SetActiveRecursively(true);
         GameObject.Find("levelnbr").guiText.text = string.Empty;
         GameObject.Find("quittxt").guiText.text = string.Empty;
         GameObject.Find("musictxt").guiText.text = string.Empty;
+        GameObject.Find("eindtekst").guiText.text = string.Empty;
+        GameObject.Find("levelbar").guiTexture.enabled = true;
     }
 
     /// <summary>
@@ -664,7 +698,7 @@ public class PlayerCollisions : MonoBehaviour
         // one-time cursor and keypad setup below.
         bool musicmuted2 = false;
         // The ending starts only once level is at least 14 and the player's x is greater than
-        // -200. The eindlevel flag makes the credits setup run exactly once.
+        // -200. The eindlevel flag makes the credits setup run once until Restart clears it.
         if (level >= 14 && !eindlevel)
         {
             if (me.transform.position.x > -200)

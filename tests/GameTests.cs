@@ -297,6 +297,15 @@ public class GameTests
         credits.transform.position.y = 9.9995f;
         Host.Do("wait 0.02");
         Assert.Equal(0, credits.transform.position.y);
+        // A restart after the ending stops the credits and gives the music key back.
+        ((PlayerCollisions)player.GetComponent(typeof(PlayerCollisions))).Restart();
+        Host.Do("wait 0.1");
+        Assert.Equal(0, credits.transform.position.y);
+        Assert.Equal(string.Empty, credits.guiText.text);
+        Assert.True(Find("levelbar").guiTexture.enabled);
+        Host.Do("key m");
+        Host.Do("wait 0.02");
+        Assert.False(Find("GameObjectMuziek").audio.isPlaying);
     }
 
     [Fact]
@@ -314,12 +323,14 @@ public class GameTests
         Enter(codes[1]);
         Host.Do("wait 0.5");
         OpenKeypad(3);
+        Enter(codes[2]);
+        OpenKeypad(4);
         foreach (GameObject door in doors)
         {
             door.transform.position = new Vector3(door.transform.position.x + 1, 14, door.transform.position.z + 1);
         }
         string log = Output(((PlayerCollisions)player.GetComponent(typeof(PlayerCollisions))).Restart);
-        Assert.Contains("lvl:3", log);
+        Assert.Contains("lvl:4", log);
         Assert.False(KeypadShown());
         Assert.Equal(1.2f, Find("instrtxt").transform.position.y);
         Assert.True(Find("Main Camera").camera.enabled);
@@ -341,5 +352,13 @@ public class GameTests
         Assert.NotNull(Find("menuscherm"));
         Assert.NotNull(Find("menustartbutton"));
         Assert.Equal(string.Empty, Find("levelnbr").guiText.text + Find("quittxt").guiText.text + Find("musictxt").guiText.text);
+        for (int n = 1; n < doors.Length; n++)
+        {
+            Assert.Null(Find(names[n]));
+        }
+        Host.Do("click menustartbutton");
+        Assert.Null(Find("menuscherm"));
+        OpenKeypad(1);
+        Assert.True(KeypadShown());
     }
 }
