@@ -696,7 +696,7 @@ public class PlayerCollisions : MonoBehaviour
         }
         // This local flag is true only in the frame in which a keypad view opens. It drives the
         // one-time cursor and keypad setup below.
-        bool musicmuted2 = false;
+        bool keypadopened = false;
         // The ending starts only once level is at least 14 and the player's x is greater than
         // -200. The eindlevel flag makes the credits setup run once until Restart clears it.
         if (level >= 14 && !eindlevel)
@@ -737,7 +737,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur1 = GameObject.Find("camdeur1");
                 camdeur1.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 2 && !cam2visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur2"))
             {
@@ -746,7 +746,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur2 = GameObject.Find("camdeur2");
                 camdeur2.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 3 && !cam3visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur3"))
             {
@@ -755,7 +755,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur3 = GameObject.Find("camdeur3");
                 camdeur3.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 4 && !cam4visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur4"))
             {
@@ -764,7 +764,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur4 = GameObject.Find("camdeur4");
                 camdeur4.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 5 && !cam5visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur5"))
             {
@@ -773,7 +773,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur5 = GameObject.Find("camdeur5");
                 camdeur5.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 6 && !cam6visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur6"))
             {
@@ -782,7 +782,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur6 = GameObject.Find("camdeur6");
                 camdeur6.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 7 && !cam7visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur7"))
             {
@@ -791,7 +791,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur7 = GameObject.Find("camdeur7");
                 camdeur7.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 8 && !cam8visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur8"))
             {
@@ -800,7 +800,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur8 = GameObject.Find("camdeur8");
                 camdeur8.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 9 && !cam9visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur9"))
             {
@@ -809,7 +809,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur9 = GameObject.Find("camdeur9");
                 camdeur9.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 10 && !cam10visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur10"))
             {
@@ -818,7 +818,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur10 = GameObject.Find("camdeur10");
                 camdeur10.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 11 && !cam11visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur11"))
             {
@@ -827,7 +827,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur11 = GameObject.Find("camdeur11");
                 camdeur11.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 12 && !cam12visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur12"))
             {
@@ -836,7 +836,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur12 = GameObject.Find("camdeur12");
                 camdeur12.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 13 && !cam13visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur13"))
             {
@@ -845,7 +845,7 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur13 = GameObject.Find("camdeur13");
                 camdeur13.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
             else if (level == 14 && !cam14visible && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hit.collider, "gameObject"), "tag"), "deur14"))
             {
@@ -854,10 +854,10 @@ public class PlayerCollisions : MonoBehaviour
                 cammain.camera.enabled = false;
                 camdeur14 = GameObject.Find("camdeur14");
                 camdeur14.camera.enabled = true;
-                musicmuted2 = true;
+                keypadopened = true;
             }
         }
-        if (musicmuted2)
+        if (keypadopened)
         {
             // Shows the cursor and all twelve keypad textures, covering digits 0 to 9 plus lock10
             // and lock11.
@@ -1122,14 +1122,14 @@ public class PlayerCollisions : MonoBehaviour
     public static void TestCode(object nr)
     {
         UnityRuntimeServices.Invoke(me.GetComponent(typeof(PlaySounds)), "PlayBeep", new object[0], typeof(MonoBehaviour));
-        bool testcode = false;
-        bool citygo = false;
+        bool closekeypad = false;
+        bool lockopened = false;
         // Values 10 and 11 are the * and # keys that the instruction text offers for going back to
-        // the room. They close the keypad view through the testcode branch but never advance the
+        // the room. They close the keypad view through the closekeypad branch but never advance the
         // level.
         if (RuntimeServices.EqualityOperator(nr, 10) || RuntimeServices.EqualityOperator(nr, 11))
         {
-            testcode = true;
+            closekeypad = true;
         }
         else
         {
@@ -1157,8 +1157,8 @@ public class PlayerCollisions : MonoBehaviour
                 // on the line above. Until this point deurlock2 stays null, which is why Restart
                 // checks it first.
                 deurlock2 = GameObject.Find("deur2paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur1goup = true;
             }
             if (level == 2 && (string)lockcode == "825")
@@ -1175,8 +1175,8 @@ public class PlayerCollisions : MonoBehaviour
                 room3obj.gameObject.SetActiveRecursively(true);
                 deur3.gameObject.SetActiveRecursively(true);
                 deurlock3 = GameObject.Find("deur3paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur2goup = true;
             }
             if (level == 3 && (string)lockcode == "184")
@@ -1190,8 +1190,8 @@ public class PlayerCollisions : MonoBehaviour
                 room4obj.gameObject.SetActiveRecursively(true);
                 deur4.gameObject.SetActiveRecursively(true);
                 deurlock4 = GameObject.Find("deur4paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur3goup = true;
             }
             if (level == 4 && (string)lockcode == "534")
@@ -1205,8 +1205,8 @@ public class PlayerCollisions : MonoBehaviour
                 room5obj.gameObject.SetActiveRecursively(true);
                 deur5.gameObject.SetActiveRecursively(true);
                 deurlock5 = GameObject.Find("deur5paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur4goup = true;
             }
             if (level == 5 && (string)lockcode == "714")
@@ -1220,8 +1220,8 @@ public class PlayerCollisions : MonoBehaviour
                 room6obj.gameObject.SetActiveRecursively(true);
                 deur6.gameObject.SetActiveRecursively(true);
                 deurlock6 = GameObject.Find("deur6paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur5goup = true;
             }
             if (level == 6 && (string)lockcode == "648")
@@ -1235,8 +1235,8 @@ public class PlayerCollisions : MonoBehaviour
                 room7obj.gameObject.SetActiveRecursively(true);
                 deur7.gameObject.SetActiveRecursively(true);
                 deurlock7 = GameObject.Find("deur7paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur6goup = true;
             }
             if (level == 7 && (string)lockcode == "864")
@@ -1250,8 +1250,8 @@ public class PlayerCollisions : MonoBehaviour
                 room8obj.gameObject.SetActiveRecursively(true);
                 deur8.gameObject.SetActiveRecursively(true);
                 deurlock8 = GameObject.Find("deur8paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur7goup = true;
             }
             if (level == 8 && (string)lockcode == "721")
@@ -1265,8 +1265,8 @@ public class PlayerCollisions : MonoBehaviour
                 room9obj.gameObject.SetActiveRecursively(true);
                 deur9.gameObject.SetActiveRecursively(true);
                 deurlock9 = GameObject.Find("deur9paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur8goup = true;
             }
             if (level == 9 && (string)lockcode == "346")
@@ -1280,8 +1280,8 @@ public class PlayerCollisions : MonoBehaviour
                 room10obj.gameObject.SetActiveRecursively(true);
                 deur10.gameObject.SetActiveRecursively(true);
                 deurlock10 = GameObject.Find("deur10paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur9goup = true;
             }
             if (level == 10 && (string)lockcode == "411")
@@ -1295,8 +1295,8 @@ public class PlayerCollisions : MonoBehaviour
                 room11obj.gameObject.SetActiveRecursively(true);
                 deur11.gameObject.SetActiveRecursively(true);
                 deurlock11 = GameObject.Find("deur11paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur10goup = true;
             }
             if (level == 11 && (string)lockcode == "014")
@@ -1313,8 +1313,8 @@ public class PlayerCollisions : MonoBehaviour
                 // returned with it on the next success.
                 deur12bis.gameObject.SetActiveRecursively(true);
                 deurlock12 = GameObject.Find("deur12paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur11goup = true;
             }
             if (level == 12 && (string)lockcode == "101")
@@ -1328,8 +1328,8 @@ public class PlayerCollisions : MonoBehaviour
                 room13obj.gameObject.SetActiveRecursively(true);
                 deur13.gameObject.SetActiveRecursively(true);
                 deurlock13 = GameObject.Find("deur13paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur12goup = true;
             }
             if (level == 13 && (string)lockcode == "741")
@@ -1347,8 +1347,8 @@ public class PlayerCollisions : MonoBehaviour
                 room14obj.gameObject.SetActiveRecursively(true);
                 deur14.gameObject.SetActiveRecursively(true);
                 deurlock14 = GameObject.Find("deur14paneel");
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur13goup = true;
             }
             // The last lock has no next door panel to look up. Instead both closing rooms, 15 and
@@ -1364,14 +1364,14 @@ public class PlayerCollisions : MonoBehaviour
                 room13obj.gameObject.SetActiveRecursively(false);
                 room15obj.gameObject.SetActiveRecursively(true);
                 room16obj.gameObject.SetActiveRecursively(true);
-                testcode = true;
-                citygo = true;
+                closekeypad = true;
+                lockopened = true;
                 deur14goup = true;
             }
         }
         // Runs both for a correct code and for * or #. It clears the entry, hides the keypad and
         // the instruction text, and returns control to the main camera.
-        if (testcode)
+        if (closekeypad)
         {
             Screen.showCursor = false;
             // Clearing the entry here means a partial code typed before leaving the keypad never
@@ -1600,7 +1600,7 @@ public class PlayerCollisions : MonoBehaviour
         }
         // Set only by a matching code. The level advances once per successful lock, and the new
         // value is stored in PlayerPrefs under "lvlnbr".
-        if (citygo)
+        if (lockopened)
         {
             UnityRuntimeServices.Invoke(me.GetComponent(typeof(PlaySounds2)), "PlayDeur", new object[0], typeof(MonoBehaviour));
             // Checked arithmetic throws on overflow instead of wrapping. In practice level stops
