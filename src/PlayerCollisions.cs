@@ -208,8 +208,8 @@ public class PlayerCollisions : MonoBehaviour
 
     public virtual void Start()
     {
-        int test = PlayerPrefs.GetInt("lvlnbr");
-        Debug.Log(RuntimeServices.op_Addition("lvl:", test));
+        int storedlevel = PlayerPrefs.GetInt("lvlnbr");
+        Debug.Log(RuntimeServices.op_Addition("lvl:", storedlevel));
         GameObject.Find("levelnbr").guiText.text = string.Empty;
         GameObject.Find("quittxt").guiText.text = string.Empty;
         GameObject.Find("musictxt").guiText.text = string.Empty;
@@ -325,8 +325,8 @@ public class PlayerCollisions : MonoBehaviour
     /// </summary>
     public virtual void Restart()
     {
-        int test = PlayerPrefs.GetInt("lvlnbr");
-        Debug.Log(RuntimeServices.op_Addition("lvl:", test));
+        int storedlevel = PlayerPrefs.GetInt("lvlnbr");
+        Debug.Log(RuntimeServices.op_Addition("lvl:", storedlevel));
         showkeyinstructies = false;
         GameObject.Find("lock1").guiTexture.enabled = false;
         GameObject.Find("lock2").guiTexture.enabled = false;
@@ -710,10 +710,10 @@ public class PlayerCollisions : MonoBehaviour
                 GameObject.Find("eindtekst").guiText.text = RuntimeServices.op_Addition(GameObject.Find("eindtekst").guiText.text, "Are you still reading this?\n\nGood! :)\n\nbecause I'm about to say goodbye and\nthanks for playing!\n\n\n\n\n\n\n\nSee you soon,\non my blog, on twitter or facebook.\n\n\n\n\n\n\n\nByebye!\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\nCHEERS!\n");
                 // The last door is returned to its closed z of 68 and door 13 is hidden while the
                 // credits run.
-                int needx = 68;
-                Vector3 vectx = deur14.transform.position;
-                vectx.z = needx;
-                deur14.transform.position = vectx;
+                int needz = 68;
+                Vector3 vectz = deur14.transform.position;
+                vectz.z = needz;
+                deur14.transform.position = vectz;
                 deur13.gameObject.SetActiveRecursively(false);
                 GameObject.Find("levelbar").guiTexture.enabled = false;
                 GameObject.Find("levelnbr").guiText.text = string.Empty;
@@ -1610,7 +1610,6 @@ public class PlayerCollisions : MonoBehaviour
             // lock, level is 2 and the text reads "13locks", with no space between the number and
             // the word.
             GameObject.Find("levelnbr").guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, 15 - level), "locks");
-            int test = level;
             PlayerPrefs.SetInt("lvlnbr", level);
         }
     }
