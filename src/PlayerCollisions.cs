@@ -661,15 +661,15 @@ public class PlayerCollisions : MonoBehaviour
             // The credits scroll up by 0.05 per second. When y passes 10 they jump back to 0 and
             // the scroll repeats.
             float txtpos = GameObject.Find("eindtekst").guiText.transform.position.y + 0.05f * Time.deltaTime;
-            Vector3 _vect_x1 = GameObject.Find("eindtekst").guiText.transform.position;
-            _vect_x1.y = txtpos;
-            GameObject.Find("eindtekst").guiText.transform.position = _vect_x1;
+            Vector3 txtvect = GameObject.Find("eindtekst").guiText.transform.position;
+            txtvect.y = txtpos;
+            GameObject.Find("eindtekst").guiText.transform.position = txtvect;
             if (GameObject.Find("eindtekst").guiText.transform.position.y > 10)
             {
                 int resety = 0;
-                Vector3 _vect_x2 = GameObject.Find("eindtekst").guiText.transform.position;
-                _vect_x2.y = resety;
-                GameObject.Find("eindtekst").guiText.transform.position = _vect_x2;
+                txtvect = GameObject.Find("eindtekst").guiText.transform.position;
+                txtvect.y = resety;
+                GameObject.Find("eindtekst").guiText.transform.position = txtvect;
             }
         }
         // The music key is read as either "m" or ";". The toggle is ignored while the credits are
@@ -888,9 +888,9 @@ public class PlayerCollisions : MonoBehaviour
             if (GameObject.Find("instrtxt").guiText.transform.position.y > 0.85f)
             {
                 float instrpos1 = GameObject.Find("instrtxt").guiText.transform.position.y - 1 * Time.deltaTime;
-                Vector3 _vect_x3 = GameObject.Find("instrtxt").guiText.transform.position;
-                _vect_x3.y = instrpos1;
-                GameObject.Find("instrtxt").guiText.transform.position = _vect_x3;
+                instrvect = GameObject.Find("instrtxt").guiText.transform.position;
+                instrvect.y = instrpos1;
+                GameObject.Find("instrtxt").guiText.transform.position = instrvect;
             }
         }
         // This is an else-if chain, so only one door slides per frame. If two flags were set
@@ -900,14 +900,12 @@ public class PlayerCollisions : MonoBehaviour
             // Doors slide at 2 units per second until they pass their limit. For example, door 1
             // moves from -5.5 to past -3, which takes about 1.25 seconds. The panel moves by the
             // same amount, so it stays attached to the door.
-            float test = deur1.transform.position.x + 2 * Time.deltaTime;
-            Vector3 _vect_x4 = deur1.transform.position;
-            _vect_x4.x = test;
-            deur1.transform.position = _vect_x4;
-            float test2 = deurlock1.transform.position.x + 2 * Time.deltaTime;
-            Vector3 _vect_x5 = deurlock1.transform.position;
-            _vect_x5.x = test2;
-            deurlock1.transform.position = _vect_x5;
+            Vector3 doorpos = deur1.transform.position;
+            doorpos.x += 2 * Time.deltaTime;
+            deur1.transform.position = doorpos;
+            Vector3 panelpos = deurlock1.transform.position;
+            panelpos.x += 2 * Time.deltaTime;
+            deurlock1.transform.position = panelpos;
             // The limit is checked after the move, so the door stops slightly past the limit by at
             // most one frame's step.
             if (deur1.transform.position.x > -3)
@@ -919,14 +917,12 @@ public class PlayerCollisions : MonoBehaviour
         {
             // Doors 2, 4 and 5 slide toward negative z, so their stop test uses less-than. The
             // other doors use greater-than.
-            float test = deur2.transform.position.z - 2 * Time.deltaTime;
-            Vector3 _vect_z1 = deur2.transform.position;
-            _vect_z1.z = test;
-            deur2.transform.position = _vect_z1;
-            float test2 = deurlock2.transform.position.z - 2 * Time.deltaTime;
-            Vector3 _vect_z2 = deurlock2.transform.position;
-            _vect_z2.z = test2;
-            deurlock2.transform.position = _vect_z2;
+            Vector3 doorpos = deur2.transform.position;
+            doorpos.z -= 2 * Time.deltaTime;
+            deur2.transform.position = doorpos;
+            Vector3 panelpos = deurlock2.transform.position;
+            panelpos.z -= 2 * Time.deltaTime;
+            deurlock2.transform.position = panelpos;
             if (deur2.transform.position.z < 16)
             {
                 deur2goup = false;
@@ -934,14 +930,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur3goup)
         {
-            float test = deur3.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z3 = deur3.transform.position;
-            _vect_z3.z = test;
-            deur3.transform.position = _vect_z3;
-            float test2 = deurlock3.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z4 = deurlock3.transform.position;
-            _vect_z4.z = test2;
-            deurlock3.transform.position = _vect_z4;
+            Vector3 doorpos = deur3.transform.position;
+            doorpos.z += 2 * Time.deltaTime;
+            deur3.transform.position = doorpos;
+            Vector3 panelpos = deurlock3.transform.position;
+            panelpos.z += 2 * Time.deltaTime;
+            deurlock3.transform.position = panelpos;
             if (deur3.transform.position.z > -19)
             {
                 deur3goup = false;
@@ -949,14 +943,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur4goup)
         {
-            float test = deur4.transform.position.z - 2 * Time.deltaTime;
-            Vector3 _vect_z5 = deur4.transform.position;
-            _vect_z5.z = test;
-            deur4.transform.position = _vect_z5;
-            float test2 = deurlock4.transform.position.z - 2 * Time.deltaTime;
-            Vector3 _vect_z6 = deurlock4.transform.position;
-            _vect_z6.z = test2;
-            deurlock4.transform.position = _vect_z6;
+            Vector3 doorpos = deur4.transform.position;
+            doorpos.z -= 2 * Time.deltaTime;
+            deur4.transform.position = doorpos;
+            Vector3 panelpos = deurlock4.transform.position;
+            panelpos.z -= 2 * Time.deltaTime;
+            deurlock4.transform.position = panelpos;
             if (deur4.transform.position.z < -32)
             {
                 deur4goup = false;
@@ -964,14 +956,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur5goup)
         {
-            float test = deur5.transform.position.z - 2 * Time.deltaTime;
-            Vector3 _vect_z7 = deur5.transform.position;
-            _vect_z7.z = test;
-            deur5.transform.position = _vect_z7;
-            float test2 = deurlock5.transform.position.z - 2 * Time.deltaTime;
-            Vector3 _vect_z8 = deurlock5.transform.position;
-            _vect_z8.z = test2;
-            deurlock5.transform.position = _vect_z8;
+            Vector3 doorpos = deur5.transform.position;
+            doorpos.z -= 2 * Time.deltaTime;
+            deur5.transform.position = doorpos;
+            Vector3 panelpos = deurlock5.transform.position;
+            panelpos.z -= 2 * Time.deltaTime;
+            deurlock5.transform.position = panelpos;
             if (deur5.transform.position.z < -78)
             {
                 deur5goup = false;
@@ -979,14 +969,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur6goup)
         {
-            float test = deur6.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z9 = deur6.transform.position;
-            _vect_z9.z = test;
-            deur6.transform.position = _vect_z9;
-            float test2 = deurlock6.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z10 = deurlock6.transform.position;
-            _vect_z10.z = test2;
-            deurlock6.transform.position = _vect_z10;
+            Vector3 doorpos = deur6.transform.position;
+            doorpos.z += 2 * Time.deltaTime;
+            deur6.transform.position = doorpos;
+            Vector3 panelpos = deurlock6.transform.position;
+            panelpos.z += 2 * Time.deltaTime;
+            deurlock6.transform.position = panelpos;
             if (deur6.transform.position.z > -74)
             {
                 deur6goup = false;
@@ -994,14 +982,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur7goup)
         {
-            float test = deur7.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z11 = deur7.transform.position;
-            _vect_z11.z = test;
-            deur7.transform.position = _vect_z11;
-            float test2 = deurlock7.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z12 = deurlock7.transform.position;
-            _vect_z12.z = test2;
-            deurlock7.transform.position = _vect_z12;
+            Vector3 doorpos = deur7.transform.position;
+            doorpos.z += 2 * Time.deltaTime;
+            deur7.transform.position = doorpos;
+            Vector3 panelpos = deurlock7.transform.position;
+            panelpos.z += 2 * Time.deltaTime;
+            deurlock7.transform.position = panelpos;
             if (deur7.transform.position.z > -68)
             {
                 deur7goup = false;
@@ -1009,14 +995,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur8goup)
         {
-            float test = deur8.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z13 = deur8.transform.position;
-            _vect_z13.z = test;
-            deur8.transform.position = _vect_z13;
-            float test2 = deurlock8.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z14 = deurlock8.transform.position;
-            _vect_z14.z = test2;
-            deurlock8.transform.position = _vect_z14;
+            Vector3 doorpos = deur8.transform.position;
+            doorpos.z += 2 * Time.deltaTime;
+            deur8.transform.position = doorpos;
+            Vector3 panelpos = deurlock8.transform.position;
+            panelpos.z += 2 * Time.deltaTime;
+            deurlock8.transform.position = panelpos;
             if (deur8.transform.position.z > -68)
             {
                 deur8goup = false;
@@ -1024,14 +1008,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur9goup)
         {
-            float test = deur9.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z15 = deur9.transform.position;
-            _vect_z15.z = test;
-            deur9.transform.position = _vect_z15;
-            float test2 = deurlock9.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z16 = deurlock9.transform.position;
-            _vect_z16.z = test2;
-            deurlock9.transform.position = _vect_z16;
+            Vector3 doorpos = deur9.transform.position;
+            doorpos.z += 2 * Time.deltaTime;
+            deur9.transform.position = doorpos;
+            Vector3 panelpos = deurlock9.transform.position;
+            panelpos.z += 2 * Time.deltaTime;
+            deurlock9.transform.position = panelpos;
             if (deur9.transform.position.z > -68)
             {
                 deur9goup = false;
@@ -1039,14 +1021,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur10goup)
         {
-            float test = deur10.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z17 = deur10.transform.position;
-            _vect_z17.z = test;
-            deur10.transform.position = _vect_z17;
-            float test2 = deurlock10.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z18 = deurlock10.transform.position;
-            _vect_z18.z = test2;
-            deurlock10.transform.position = _vect_z18;
+            Vector3 doorpos = deur10.transform.position;
+            doorpos.z += 2 * Time.deltaTime;
+            deur10.transform.position = doorpos;
+            Vector3 panelpos = deurlock10.transform.position;
+            panelpos.z += 2 * Time.deltaTime;
+            deurlock10.transform.position = panelpos;
             if (deur10.transform.position.z > -76)
             {
                 deur10goup = false;
@@ -1054,14 +1034,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur11goup)
         {
-            float test = deur11.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z19 = deur11.transform.position;
-            _vect_z19.z = test;
-            deur11.transform.position = _vect_z19;
-            float test2 = deurlock11.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z20 = deurlock11.transform.position;
-            _vect_z20.z = test2;
-            deurlock11.transform.position = _vect_z20;
+            Vector3 doorpos = deur11.transform.position;
+            doorpos.z += 2 * Time.deltaTime;
+            deur11.transform.position = doorpos;
+            Vector3 panelpos = deurlock11.transform.position;
+            panelpos.z += 2 * Time.deltaTime;
+            deurlock11.transform.position = panelpos;
             if (deur11.transform.position.z > 62)
             {
                 deur11goup = false;
@@ -1069,14 +1047,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur12goup)
         {
-            float test = deur12.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z21 = deur12.transform.position;
-            _vect_z21.z = test;
-            deur12.transform.position = _vect_z21;
-            float test2 = deurlock12.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z22 = deurlock12.transform.position;
-            _vect_z22.z = test2;
-            deurlock12.transform.position = _vect_z22;
+            Vector3 doorpos = deur12.transform.position;
+            doorpos.z += 2 * Time.deltaTime;
+            deur12.transform.position = doorpos;
+            Vector3 panelpos = deurlock12.transform.position;
+            panelpos.z += 2 * Time.deltaTime;
+            deurlock12.transform.position = panelpos;
             if (deur12.transform.position.z > 62)
             {
                 deur12goup = false;
@@ -1084,14 +1060,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur13goup)
         {
-            float test = deur13.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z23 = deur13.transform.position;
-            _vect_z23.z = test;
-            deur13.transform.position = _vect_z23;
-            float test2 = deurlock13.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z24 = deurlock13.transform.position;
-            _vect_z24.z = test2;
-            deurlock13.transform.position = _vect_z24;
+            Vector3 doorpos = deur13.transform.position;
+            doorpos.z += 2 * Time.deltaTime;
+            deur13.transform.position = doorpos;
+            Vector3 panelpos = deurlock13.transform.position;
+            panelpos.z += 2 * Time.deltaTime;
+            deurlock13.transform.position = panelpos;
             if (deur13.transform.position.z > 42)
             {
                 deur13goup = false;
@@ -1099,14 +1073,12 @@ public class PlayerCollisions : MonoBehaviour
         }
         else if (deur14goup)
         {
-            float test = deur14.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z25 = deur14.transform.position;
-            _vect_z25.z = test;
-            deur14.transform.position = _vect_z25;
-            float test2 = deurlock14.transform.position.z + 2 * Time.deltaTime;
-            Vector3 _vect_z26 = deurlock14.transform.position;
-            _vect_z26.z = test2;
-            deurlock14.transform.position = _vect_z26;
+            Vector3 doorpos = deur14.transform.position;
+            doorpos.z += 2 * Time.deltaTime;
+            deur14.transform.position = doorpos;
+            Vector3 panelpos = deurlock14.transform.position;
+            panelpos.z += 2 * Time.deltaTime;
+            deurlock14.transform.position = panelpos;
             if (deur14.transform.position.z > 70)
             {
                 deur14goup = false;
